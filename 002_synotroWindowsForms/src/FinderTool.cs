@@ -312,9 +312,9 @@ namespace synotro.Windows.Forms
 			
 			System.IntPtr hwdCursorPt=WindowFromPoint(sptPoint);
 			
-			// Bounds is in parent client coordinates while pt is in screen coordinates, so this
-			// test matches only when the two coordinate spaces agree.
-			if(this.Bounds.Contains(pt)){
+			// Bounds is in parent client coordinates while pt is in screen coordinates, so the
+			// finder's rectangle is taken to the screen before the test.
+			if(this.Parent.RectangleToScreen(this.Bounds).Contains(pt)){
 				_TargetWindowHandle=this.Handle;
 				return;
 			}

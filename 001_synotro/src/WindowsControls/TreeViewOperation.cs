@@ -200,9 +200,9 @@ namespace synotro.WindowsControls
 				//作文要素配列を作る(要素はString、null値含む)
 				//hierarchychart UtilityLibrary共通
 				string[] ParetnsAr;
-				// Each level after the first is indented two more spaces and ends with the end
-				// mark, since a path has one child per level. For a path A, B, C the prefixes are
-				// "", then two spaces plus the end mark, then four spaces plus the end mark.
+				// Each level after the first ends with the end mark, since a path has one child per
+				// level, and each level after the second is indented two more spaces. For a path
+				// A, B, C the prefixes are "", then the end mark, then two spaces plus the end mark.
 				if (parents != null)
 				{
 					ParetnsAr = new string[ parents.Length + 1 ];
@@ -228,7 +228,10 @@ namespace synotro.WindowsControls
 					_QueueTree.Enqueue(ParetnsAr);
 				}
 
-				header = PadSP + header;
+				if (intCounter > 0)
+				{
+					header = PadSP + header;
+				}
 				// The row just built becomes the parents of the next, so each row carries the full
 				// path so far.
 				parents = ParetnsAr;	// 処理が終わったので次の親としてセットする
