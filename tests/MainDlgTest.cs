@@ -200,6 +200,10 @@ namespace synotro.ControlTrapper.Tests
 			Point location = Get<FinderTool>("FinderTool").Bounds.Location;
 			Drag(location.X, location.Y);
 			Assert.AreEqual((IntPtr)0x2001, Get<FinderTool>("FinderTool").TargetWindowHandle);
+			FinderTool finder = Get<FinderTool>("FinderTool");
+			Point own = finder.PointToScreen(new Point(finder.Width / 2, finder.Height / 2));
+			Drag(own.X, own.Y);
+			Assert.AreEqual(finder.Handle, finder.TargetWindowHandle);
 		}
 
 		// What File > Save As writes, from the operation objects that Apply leaves.

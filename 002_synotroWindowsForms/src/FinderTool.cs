@@ -207,8 +207,8 @@ namespace synotro.Windows.Forms
 			cursorCurrent	= this.Cursor;
 			if(_CursolImage!=null){
 				Bitmap bmp = _CursolImage;
-				IntPtr icoPtr = bmp.GetHicon();
-				SetCursor(icoPtr);	
+				cursorHandle = bmp.GetHicon();
+				SetCursor(cursorHandle);	
 			}
 			// The normal image is saved so OnMouseUp can swap it back after showing BackImage.
 			_prevImage		= base.Image;
@@ -233,6 +233,7 @@ namespace synotro.Windows.Forms
 		{
 			Capture			= false;
 			DestroyCursor(cursorHandle);
+			cursorHandle	= IntPtr.Zero;
 			base.Cursor = cursorCurrent;
 			base.Image		= _prevImage;
 			
