@@ -68,6 +68,33 @@ namespace synotro.ControlTrapper.Tests
 			return Apply();
 		}
 
+		// Chooses File > Save As and answers the save dialog with a new file of the extension;
+		// returns what was written.
+		private string SaveAs(string extension)
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+			FileDialog dialog = Get<SaveFileDialog>("saveFileDialog");
+			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			Timer timer = new Timer();
+			timer.Tick += delegate
+			{
+				timer.Stop();
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+				((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+			};
+			timer.Start();
+			try
+			{
+				Get<MenuItem>("mnuSaveAs").PerformClick();
+				return File.ReadAllText(path, System.Text.Encoding.GetEncoding("shift_jis"));
+			}
+			finally
+			{
+				timer.Dispose();
+				File.Delete(path);
+			}
+		}
+
 		// The color of a mode light, or 0 when it is off.
 		private int Light(string name)
 		{
@@ -138,6 +165,7 @@ namespace synotro.ControlTrapper.Tests
 		public void ComboBoxExIsDrawnAsTree()
 		{
 			Assert.AreEqual("A\r\n├B, \"b\"\r\n│└\r\n└C\r\nD\r\n", Read(700, 190, "rdoListBox"));
+			Assert.AreEqual("", Read(700, 470, "rdoListBox"));
 		}
 
 		[Test]
@@ -231,6 +259,15 @@ namespace synotro.ControlTrapper.Tests
 			Read(700, 190, "rdoListBox");
 			Assert.AreEqual("A\r\nA,\"B, \"\"b\"\"\"\r\nA,\"B, \"\"b\"\"\",\"\"\r\nA,C\r\nD\r\n",
 				Get<ComboBoxOperation>("_ComboBox").ConvertToCsv());
+		}
+
+		[Test]
+		public void ToolbarReadInListModeSavesAnEmptyCsv()
+		{
+			Drag(900, 430);
+			Get<RadioButton>("rdoListBox").Checked = true;
+			Assert.AreEqual("", Apply());
+			Assert.AreEqual("", SaveAs(".csv"));
 		}
 
 		[Test]

@@ -1334,13 +1334,14 @@ namespace synotro.ControlTrapper
                 }
                 if (this.rdoListBox.Checked == true)
                 {
-                    // A list box saves the preview as is, whatever the extension. A combo box
-                    // builds CSV on demand, because its preview holds plain text.
+                    // A list box saves the preview as is, whatever the extension, and a toolbar
+                    // saves nothing, as Apply read nothing. A combo box builds CSV on demand,
+                    // because its preview holds plain text.
                     if (FinderTool.ClassName == "ListBox")
                     {
                         sw = this.txPreview.Text;
                     }
-                    else
+                    else if (FinderTool.ClassName != "ToolbarWindow32")
                     {
                         switch (fileExt)
                         {
@@ -1390,9 +1391,11 @@ namespace synotro.ControlTrapper
                     // The file is written in the encoding named by the ConstEncoding resource, the
                     // same name passed to the list, combo and list-view readers. An unknown name
                     // throws ArgumentException, which the IOException catch does not handle.
-                    StreamWriter sr = new StreamWriter(path, false, System.Text.Encoding.GetEncoding(this._ConstEncoding));
-                    sr.Write(sw);
-                    sr.Close();
+                    using (StreamWriter sr = new StreamWriter(path, false, System.Text.Encoding.GetEncoding(this._ConstEncoding)))
+                    {
+                        sr.Write(sw);
+                        sr.Close();
+                    }
                 }
                 catch (IOException ex)
                 {

@@ -48,6 +48,11 @@ namespace synotro.WindowsControls
 
 			string symbol="";
 
+			// An empty box has no item 0 to start the walk from.
+			if(maxIndex == 0){
+				return;
+			}
+
 			// Walks the top-level items by following siblings from index 0. Index 0 doubles as
 			// "none", since no later item can sit at index 0.
 			do{
@@ -198,7 +203,7 @@ namespace synotro.WindowsControls
 				mystr = (string[])(myEnumerator.Current);
 				// Slot 0 is skipped, so the CSV holds only the path columns.
 				for(int i=1; i<mystr.Length ;i++){
-					if(mystr[i].IndexOf(",",0,mystr[i].Length)!=-1){
+					if(mystr[i].IndexOfAny(new char[]{',','"','\r','\n'})!=-1){
 						buf = buf + "\"" + mystr[i].Replace("\"","\"\"") + "\"" + ","; 
 					}
 					else if (mystr[i].Length == 0 ){

@@ -103,7 +103,7 @@ namespace synotro.WindowsControls
 
 				mystr = (string[])(myEnumerator.Current);
 				for(int i=0; i<mystr.Length ;i++){
-					if(mystr[i].IndexOf(",",0,mystr[i].Length)!=-1){
+					if(mystr[i].IndexOfAny(new char[]{',','"','\r','\n'})!=-1){
 						buf = buf + "\"" + mystr[i].Replace("\"","\"\"") + "\"" + ","; 
 					}
 					else if (mystr[i].Length == 0 ){

@@ -154,10 +154,10 @@ namespace synotro.WindowsControls
 				// Javaからのコード　要素は分けて出すのでheadは出さない　Javaのコードは参考まで
 				for (int j = 1; j < cmd.Length; j++)
 				{
-					// Fields containing a comma are quoted with inner quotes doubled, and empty
-					// fields become "" so the column is kept; the prefix in element 0 is never
-					// written.
-					if (cmd[j].IndexOf(",",0,cmd[j].Length) != -1)
+					// Fields containing a comma, quote or line break are quoted with inner quotes
+					// doubled, and empty fields become "" so the column is kept; the prefix in
+					// element 0 is never written.
+					if (cmd[j].IndexOfAny(new char[]{',','"','\r','\n'}) != -1)
 						strCsvLine = strCsvLine + "\"" + cmd[j].Replace("\"","\"\"") + "\",";
 					else if (cmd[j].Length == 0)
 						strCsvLine += "\"\",";

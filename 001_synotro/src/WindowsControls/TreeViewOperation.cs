@@ -260,7 +260,7 @@ namespace synotro.WindowsControls
 				// Javaからのコード　要素は分けて出すのでheadは出さない　Javaのコードは参考まで
 				for (int j = 1; j < cmd.Length; j++)
 				{
-					if (cmd[j].IndexOf(",",0,cmd[j].Length) != -1)
+					if (cmd[j].IndexOfAny(new char[]{',','"','\r','\n'}) != -1)
 						strCsvLine = strCsvLine + "\"" + cmd[j].Replace("\"","\"\"") + "\",";
 					else if (cmd[j].Length == 0)
 						strCsvLine += "\"\",";
