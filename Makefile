@@ -8,11 +8,11 @@ all: bin/libuser32.so bin/libkernel32.so bin/ControlTrapper.chm
 	$(XBUILD) ControlTrapper.sln
 
 # chmcmd exits 0 even when it writes nothing, so the move is what fails then.
-bin/ControlTrapper.chm: 001_synotro/help/ControlTrapper.hhp 001_synotro/help/ControlTrapper.html
+bin/ControlTrapper.chm: ControlTrapper/help/ControlTrapper.hhp ControlTrapper/help/ControlTrapper.html
 	mkdir -p bin
-	rm -f 001_synotro/help/ControlTrapper.chm
-	cd 001_synotro/help && chmcmd ControlTrapper.hhp
-	mv 001_synotro/help/ControlTrapper.chm $@
+	rm -f ControlTrapper/help/ControlTrapper.chm
+	cd ControlTrapper/help && chmcmd ControlTrapper.hhp
+	mv ControlTrapper/help/ControlTrapper.chm $@
 
 bin/libuser32.so: stubs/win32/win32.c
 	mkdir -p bin
