@@ -206,8 +206,7 @@ namespace synotro.Windows.Forms
 			// The cursor is saved here so OnMouseUp can put it back after the custom drag cursor.
 			cursorCurrent	= this.Cursor;
 			if(_CursolImage!=null){
-				Bitmap bmp = _CursolImage;
-				cursorHandle = bmp.GetHicon();
+				cursorHandle = _CursolImage.GetHicon();
 				SetCursor(cursorHandle);	
 			}
 			// The normal image is saved so OnMouseUp can swap it back after showing BackImage.
@@ -256,7 +255,7 @@ namespace synotro.Windows.Forms
 			System.Drawing.Point p = Cursor.Position;
 			FindTargetWindow(p);
 			SeqRect rctWnd;
-			if((Int64)_TargetWindowHandle != 0){
+			if(_TargetWindowHandle != IntPtr.Zero){
 				if(GetWindowRect(_TargetWindowHandle,out rctWnd)){
 					Rectangle rctCurWindow = new Rectangle (rctWnd.left,rctWnd.top,rctWnd.right-rctWnd.left,rctWnd.bottom-rctWnd.top);
 					// Redrawing only when the rectangle changes keeps the XOR frame from being
@@ -320,16 +319,16 @@ namespace synotro.Windows.Forms
 				return;
 			}
 
-			if((Int64)hwdCursorPt!=0){
+			if(hwdCursorPt!=IntPtr.Zero){
 				// WindowFromPoint can skip disabled or hidden children; asking the parent for its
 				// child at the point picks the child the pointer is on.
 				System.IntPtr hwdCursorParentPt=GetParent(hwdCursorPt);
-				if((Int64)hwdCursorParentPt!=0){
+				if(hwdCursorParentPt!=IntPtr.Zero){
 					// RealChildWindowFromPoint takes a point in the parent's client coordinates,
 					// so the screen point is converted first.
 					if(ScreenToClient(hwdCursorParentPt,ref sptPoint)){
 						hwdCursorParentPt=RealChildWindowFromPoint(hwdCursorParentPt,sptPoint);
-						if((Int64)hwdCursorParentPt!=0){
+						if(hwdCursorParentPt!=IntPtr.Zero){
 							hwdCursorPt=hwdCursorParentPt;
 						}
 					}				

@@ -44,7 +44,7 @@ namespace synotro.WindowsControls
 
 			int index=0;
 
-			int maxIndex = (int)_cbx.GetCount();
+			int maxIndex = _cbx.GetCount();
 
 			string symbol="";
 
@@ -140,7 +140,7 @@ namespace synotro.WindowsControls
 
 			int result = 0;
 			
-			int tempCount = (int)_cbx.GetCount();
+			int tempCount = _cbx.GetCount();
 
 			if(index < (tempCount-1) ){
 
@@ -160,7 +160,7 @@ namespace synotro.WindowsControls
 			
 			int result=0;
 			
-			int tempCount = (int)_cbx.GetCount();
+			int tempCount = _cbx.GetCount();
 		
 			if(index < (tempCount-1) ){
 

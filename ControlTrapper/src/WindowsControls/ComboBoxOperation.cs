@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 using System.Collections;
-using System.Resources;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using synotro.WindowsControls.Native;
-using synotro.WindowsControls;
 
 namespace synotro.WindowsControls
 {
@@ -44,16 +41,13 @@ namespace synotro.WindowsControls
 				_IsComboBoxEx = true;
 				_cbxOp = new ComboBoxExOperation(GetParent(hWnd),Encoding);
 			}
-
-			Assembly myAssembly = Assembly.GetExecutingAssembly();
-			ResourceManager rm = new ResourceManager("synotro.ControlTrapper.Resource.ConstString", myAssembly);
 		}
 
 		//個数取得
 		public int GetCount(){
 
 			// Always counts the inner combo box, even in the extended case.
-			return (int)_cb.GetCount();
+			return _cb.GetCount();
 		}
 
 		//リスト取得
@@ -64,7 +58,7 @@ namespace synotro.WindowsControls
 			}
 			else{
 
-				int maxIndex = (int)_cb.GetCount();
+				int maxIndex = _cb.GetCount();
 				int length;
 				string stringText;
 				// Enumerate Combo Box
@@ -79,7 +73,7 @@ namespace synotro.WindowsControls
 					}
 
 					// Items accumulate, so a second GetList call queues every item again.
-					_QueueList.Enqueue((object)stringText);
+					_QueueList.Enqueue(stringText);
 				}
 			}
 

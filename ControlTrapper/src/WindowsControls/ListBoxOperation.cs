@@ -29,7 +29,7 @@ namespace synotro.WindowsControls
 		//リスト取得
 		public void GetList(){
 
-			int maxIndex = (int)_lb.GetCount();
+			int maxIndex = _lb.GetCount();
 			int length;
 			string stringText;
 			// Enumerate list box
@@ -44,7 +44,7 @@ namespace synotro.WindowsControls
 				}
 
 				// A repeated GetList queues every item again.
-				_QueueList.Enqueue((object)stringText);
+				_QueueList.Enqueue(stringText);
 			}
 
 		}

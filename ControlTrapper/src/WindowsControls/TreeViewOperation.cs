@@ -221,12 +221,7 @@ namespace synotro.WindowsControls
 				}
 				//キューを作る
 				//hierarcyhcart UtilityLibraryでキューを作る
-				if (intCounter == 0){
-					_QueueTree.Enqueue(ParetnsAr);
-				}
-				else{
-					_QueueTree.Enqueue(ParetnsAr);
-				}
+				_QueueTree.Enqueue(ParetnsAr);
 
 				if (intCounter > 0)
 				{
