@@ -18,15 +18,15 @@ namespace synotro.Windows.Forms
 		[DllImport ("gdi32.dll")]
 		static extern int GetBkColor(IntPtr hdc);
 		[DllImport ("user32.dll")]
-		static extern bool GetWindowRect(IntPtr hWnd,out SeqRect rect);
+		static extern bool GetWindowRect(IntPtr hWnd,out RECT rect);
 		[DllImport ("user32.dll")]
-		static extern System.IntPtr WindowFromPoint(SeqPoint pt); 
+		static extern System.IntPtr WindowFromPoint(POINT pt); 
 		[DllImport ("user32.dll")]
-		static extern bool ScreenToClient(System.IntPtr hWnd, ref SeqPoint pt);
+		static extern bool ScreenToClient(System.IntPtr hWnd, ref POINT pt);
 		[DllImport ("user32.dll")]
 		static extern System.IntPtr GetParent(System.IntPtr hWnd);
 		[DllImport ("user32.dll")]
-		static extern System.IntPtr RealChildWindowFromPoint(System.IntPtr hWndParent, SeqPoint Point);
+		static extern System.IntPtr RealChildWindowFromPoint(System.IntPtr hWndParent, POINT Point);
 		[DllImport("user32.dll")]
 		static extern int GetClassName(System.IntPtr hWnd, System.Text.StringBuilder lpClassName, int nMaxCount);
 		[DllImport("user32.dll")]
@@ -254,7 +254,7 @@ namespace synotro.Windows.Forms
 		{	
 			System.Drawing.Point p = Cursor.Position;
 			FindTargetWindow(p);
-			SeqRect rctWnd;
+			RECT rctWnd;
 			if(_TargetWindowHandle != IntPtr.Zero){
 				if(GetWindowRect(_TargetWindowHandle,out rctWnd)){
 					Rectangle rctCurWindow = new Rectangle (rctWnd.left,rctWnd.top,rctWnd.right-rctWnd.left,rctWnd.bottom-rctWnd.top);
@@ -306,7 +306,7 @@ namespace synotro.Windows.Forms
 
 		private void FindTargetWindow (System.Drawing.Point pt)
 		{
-			SeqPoint sptPoint=new SeqPoint();
+			POINT sptPoint=new POINT();
 			sptPoint.x=pt.X;
 			sptPoint.y=pt.Y;
 			
@@ -342,11 +342,11 @@ namespace synotro.Windows.Forms
 		#endregion 
 	}
 
-	internal struct SeqPoint{
+	internal struct POINT{
 		internal Int32 x;
 		internal Int32 y;
 	}
-	internal struct SeqRect{
+	internal struct RECT{
 		internal Int32 left;
 		internal Int32 top;
 		internal Int32 right;

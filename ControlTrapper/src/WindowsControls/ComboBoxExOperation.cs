@@ -145,9 +145,9 @@ namespace synotro.WindowsControls
 			if(index < (tempCount-1) ){
 
 				int myIndent = _cbx.GetIndent(index);
-				int chekcIndent = _cbx.GetIndent(index+1);
+				int checkIndent = _cbx.GetIndent(index+1);
 
-				if(myIndent < chekcIndent){
+				if(myIndent < checkIndent){
 					result = index+1;
 				}
 			}
@@ -170,14 +170,14 @@ namespace synotro.WindowsControls
 				// 0,1,2,1,0, index 1 yields 3 and index 3 yields 0.
 				for(int i=(index+1); i< tempCount; i++){
 					
-					int chekcIndent = _cbx.GetIndent(i);
+					int checkIndent = _cbx.GetIndent(i);
 					
-					if(myIndent == chekcIndent){
+					if(myIndent == checkIndent){
 						result = i;
 						break;
 					}
 					else{
-						if(myIndent>chekcIndent){
+						if(myIndent>checkIndent){
 							break;
 						}
 					}

@@ -40,7 +40,7 @@ namespace synotro.WindowsControls
 			
 			try{
 
-				int count  = _lv.GetColumCount();
+				int count  = _lv.GetColumnCount();
 				string [] str = new string[count];
 
 				// Sized by whichever call runs first; later calls assume the same column count.
@@ -67,17 +67,17 @@ namespace synotro.WindowsControls
 			
 			int length;
 
-			int Lcount  = _lv.GetColumCount();
-			int Hcount  = _lv.GetItemCount();
+			int columnCount  = _lv.GetColumnCount();
+			int itemCount  = _lv.GetItemCount();
 
 			if(_MaxLength == null ){
-				_MaxLength = new int[Lcount];
+				_MaxLength = new int[columnCount];
 			}
 
 			//ListViewの一覧表示
-			for(int i=0; i< Hcount ;i++){
-				string[] str = new string[Lcount];
-				for(int j=0; j<Lcount ;j++){
+			for(int i=0; i< itemCount ;i++){
+				string[] str = new string[columnCount];
+				for(int j=0; j<columnCount ;j++){
 					str[j] = _lv.GetItem(i,j);
 					length = _Encoding.GetByteCount(str[j]);
 					if(length > _MaxLength[j]){

@@ -94,28 +94,28 @@ namespace synotro.WindowsControls
 
 				//作文要素配列を作る(要素はString、null値含む)
 				//hierarchychart Utility共通  
-				string[] ParetnsAr;
+				string[] ParentsAr;
 				if (parents != null)
 				{
-					ParetnsAr = new string[ parents.Length + 1 ];
-					ParetnsAr[0] = hd;
+					ParentsAr = new string[ parents.Length + 1 ];
+					ParentsAr[0] = hd;
 					// Starts at 1 because element 0 of every row holds the prefix, not a label.
 					for (int j=1;j<parents.Length;j++)
 					{
-						ParetnsAr[j] = parents[j];
+						ParentsAr[j] = parents[j];
 					}
-					ParetnsAr[parents.Length] = str;
+					ParentsAr[parents.Length] = str;
 				}
 				else
 				{
-					ParetnsAr = new string[2];
+					ParentsAr = new string[2];
 					hd = "";
-					ParetnsAr[0] = hd;
-					ParetnsAr[1] = str;
+					ParentsAr[0] = hd;
+					ParentsAr[1] = str;
 				}
 				//キューを作る
 				//hierarcyhcart Utilityでキューを作る
-				_QueueMenu.Enqueue(ParetnsAr);
+				_QueueMenu.Enqueue(ParentsAr);
 
 				// 次の行のヘッダーを取得
 				string NextHeader = header;
@@ -134,7 +134,7 @@ namespace synotro.WindowsControls
 				}
 
 				hSubMenu = m.GetSubMenu(i);
-				GetMenuInfo(hSubMenu,NextHeader,ParetnsAr);
+				GetMenuInfo(hSubMenu,NextHeader,ParentsAr);
 			}
 		}
 

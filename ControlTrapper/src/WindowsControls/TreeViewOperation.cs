@@ -103,18 +103,18 @@ namespace synotro.WindowsControls
 				return;
 			}	
 			
-			bool bibou = true;
-			while(bibou)
+			bool hasNext = true;
+			while(hasNext)
 			{
 				//Next
 				System.IntPtr hNextNode = tv.GetNextItem(hNode);
 				if (hNextNode != System.IntPtr.Zero)
 				{
-					bibou = true;
+					hasNext = true;
 				}
 				else
 				{
-					bibou = false;
+					hasNext = false;
 				}
 
 
@@ -123,7 +123,7 @@ namespace synotro.WindowsControls
 				string nextHeader;
 				nextHeader = header;
 
-				if (bibou)
+				if (hasNext)
 				{
 					nextHeader = nextHeader + SignPlus;
 				}
@@ -132,30 +132,30 @@ namespace synotro.WindowsControls
 					nextHeader = nextHeader + SignEnd;
 				}
 
-				string[] ParetnsAr;
+				string[] ParentsAr;
 				if (parents != null)
 				{
-					ParetnsAr = new string[ parents.Length + 1 ];
-					ParetnsAr[0] = nextHeader;
+					ParentsAr = new string[ parents.Length + 1 ];
+					ParentsAr[0] = nextHeader;
 					for (int j=1;j<parents.Length;j++)
 					{
-						ParetnsAr[j] = parents[j];
+						ParentsAr[j] = parents[j];
 					}
-					ParetnsAr[parents.Length] = tv.GetItem(hNode); //get node String
+					ParentsAr[parents.Length] = tv.GetItem(hNode); //get node String
 				}
 				else
 				{
-					ParetnsAr = new string[2];
-					ParetnsAr[0] = nextHeader;
-					ParetnsAr[1] = tv.GetItem(hNode);
+					ParentsAr = new string[2];
+					ParentsAr[0] = nextHeader;
+					ParentsAr[1] = tv.GetItem(hNode);
 				}
 				//キューを作る
 				//hierarcyhcart UtilityLibraryでキューを作る
-				_QueueTree.Enqueue(ParetnsAr);
+				_QueueTree.Enqueue(ParentsAr);
 
 				// 次の行のヘッダーを取得
 				string NextHeader = header;
-				if (bibou)
+				if (hasNext)
 				{
 					NextHeader = NextHeader + SignBar;
 				}
@@ -164,7 +164,7 @@ namespace synotro.WindowsControls
 					NextHeader = NextHeader + PadSP;
 				}
 
-				tvNextNode(hNode, NextHeader,ParetnsAr);
+				tvNextNode(hNode, NextHeader,ParentsAr);
 
 				hNode = hNextNode;
 			}
@@ -199,29 +199,29 @@ namespace synotro.WindowsControls
 			{
 				//作文要素配列を作る(要素はString、null値含む)
 				//hierarchychart UtilityLibrary共通
-				string[] ParetnsAr;
+				string[] ParentsAr;
 				// Each level after the first ends with the end mark, since a path has one child per
 				// level, and each level after the second is indented two more spaces. For a path
 				// A, B, C the prefixes are "", then the end mark, then two spaces plus the end mark.
 				if (parents != null)
 				{
-					ParetnsAr = new string[ parents.Length + 1 ];
-					ParetnsAr[0] = header + SignEnd;
+					ParentsAr = new string[ parents.Length + 1 ];
+					ParentsAr[0] = header + SignEnd;
 					for (int j=1;j<parents.Length;j++)
 					{
-						ParetnsAr[j] = parents[j];
+						ParentsAr[j] = parents[j];
 					}
-					ParetnsAr[parents.Length] = (string)myEnumerator.Current; //スタックから取った文字列を要素にする
+					ParentsAr[parents.Length] = (string)myEnumerator.Current; //スタックから取った文字列を要素にする
 				}
 				else
 				{
-					ParetnsAr = new string[2];
-					ParetnsAr[0] = header;
-					ParetnsAr[1] = (string)myEnumerator.Current; //スタックから取った文字列を要素にする
+					ParentsAr = new string[2];
+					ParentsAr[0] = header;
+					ParentsAr[1] = (string)myEnumerator.Current; //スタックから取った文字列を要素にする
 				}
 				//キューを作る
 				//hierarcyhcart UtilityLibraryでキューを作る
-				_QueueTree.Enqueue(ParetnsAr);
+				_QueueTree.Enqueue(ParentsAr);
 
 				if (intCounter > 0)
 				{
@@ -229,7 +229,7 @@ namespace synotro.WindowsControls
 				}
 				// The row just built becomes the parents of the next, so each row carries the full
 				// path so far.
-				parents = ParetnsAr;	// 処理が終わったので次の親としてセットする
+				parents = ParentsAr;	// 処理が終わったので次の親としてセットする
 
 				intCounter ++;
 			}

@@ -41,7 +41,7 @@ namespace synotro.WindowsControls.Native
 			return Win32.SendMessage(_hWnd, LVM_GETHEADER, IntPtr.Zero, IntPtr.Zero);
 		}
 
-		public int GetColumCount()
+		public int GetColumnCount()
 		{
 			return (int)Win32.SendMessage(GetHeader(), HDM_GETITEMCOUNT, IntPtr.Zero, IntPtr.Zero);
 		}
